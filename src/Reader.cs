@@ -1,0 +1,142 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Text.RegularExpressions;
+
+namespace LandformsClassifier
+{
+    class Reader
+    {
+        public float minX { get; set; }
+        public float minY { get; set; }
+        public float minZ { get; set; }
+        public float maxX { get; set; }
+        public float maxY { get; set; }
+        public float maxZ { get; set; }
+        public float rangeX { get; set; }
+        public float rangeY { get; set; }
+        public float rangeZ { get; set; }
+
+        public Point[,] LoadPoints(string filename)
+        {
+            ArrayList pList = new ArrayList();
+            using (StreamReader sr = new StreamReader(filename))
+            {
+                string line;
+                string[] lineContent;
+                // Skips leading lines with fewer than three fields, such as headers; the first
+                // valid line seeds all min and max values. A file with no valid line reaches end
+                // of stream and ReadLine returns null, so Trim throws.
+                do
+                {
+                    line = sr.ReadLine();
+                    line = line.Trim();
+                    Regex trim = new Regex(@"\s{2,}");
+                    line = trim.Replace(line, " ");
+                    lineContent = line.Split(' ');
+                } while (lineContent.Length < 3);
+                // The seed line is only used for the bounds and is never added to the list of
+                // points.
+                this.minX = float.Parse(lineContent[0]);
+                this.maxX = minX;
+                this.minY = float.Parse(lineContent[1]);
+                this.maxY = minY;
+                this.minZ = float.Parse(lineContent[2]);
+                this.maxZ = minZ;
+                while ((line = sr.ReadLine()) != null)
+                {
+                    line = line.Trim();
+                    Regex trim = new Regex(@"\s{2,}");
+                    line = trim.Replace(line, " ");
+                    lineContent = line.Split(' ');
+                    if (lineContent.Length >= 3)
+                    {
+                        Point p;
+                        try
+                        {
+                            // A line with a non-numeric field aborts the whole load and returns
+                            // null after echoing the line and its fields.
+                            p = new Point(float.Parse(lineContent[0]), float.Parse(lineContent[1]), float.Parse(lineContent[2]));
+                        }
+                        catch (FormatException)
+                        {
+                            Console.WriteLine(line);
+                            for (int i = 0; i < lineContent.Length; i++)
+                            {
+                                Console.WriteLine(lineContent[i]);
+                            }
+                            return null;
+                        }
+                       
+                        pList.Add(p);
+                        if (p.x < minX)
+                        {
+                            minX = p.x;
+                        }
+                        else if (p.x > maxX)
+                        {
+                            maxX = p.x;
+                        }
+                        if (p.y < minY)
+                        {
+                            minY = p.y;
+                        }
+                        else if (p.y > maxY)
+                        {
+                            maxY = p.y;
+                        }
+                        if (p.z < minZ)
+                        {
+                            minZ = p.z;
+                        }
+                        else if (p.z > maxZ)
+                        {
+                            maxZ = p.z;
+                        }
+                    }
+
+                }
+            }
+            this.rangeX = maxX - minX;
+            this.rangeY = maxY - minY;
+            this.rangeZ = maxZ - minZ;
+            // Scales offsets so the maximum maps to index rangeX - 1. Example: rangeX 100, x
+            // offset 100 gives 100 * 0.99 = 99. A range of 0 divides by zero.
+            float ratioX = (rangeX - 1f) / rangeX;
+            float ratioY = (rangeY - 1f) / rangeY;
+
+            // Grid size is the truncated coordinate range, one cell per unit; ranges below 1 give
+            // an empty dimension.
+            var matrix = new Point[(int)rangeY, (int)rangeX];
+            int col;
+            int row;
+            foreach (Point p in pList)
+            {
+                col = (int)Math.Round((p.x - minX) * ratioX);
+                // matrix is row[inverted], col
+                row = (int)rangeY - 1 - (int)Math.Round((p.y - minY) * ratioY);
+                if (matrix[row,col] != null)
+                {
+                    //add point as a linked list
+                    matrix[row, col].counter++;
+                    // get ending object of linked list
+                    Point temp = matrix[row, col];
+                    while (temp.next != null)
+                    {
+                        temp = temp.next;
+                    }
+                    // Later points in the same cell are appended to the tail, keeping file order.
+                    temp.next = p;
+                }
+                else
+                {
+                    matrix[row, col] = p;
+                }
+
+            }
+            pList.Clear();
+
+            return matrix;
+        }
+    }
+}
