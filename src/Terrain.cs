@@ -79,13 +79,14 @@ namespace LandformsClassifier
         /// Load the file with points, processed the grid thereafter
         /// </summary>
         /// <param name="filename"></param>
-        public void LoadFile(string filename)
+        /// <returns>false when Reader rejected the file</returns>
+        public bool LoadFile(string filename)
         {
             g.Clear(Color.White);
             canvas.Invalidate();
 
             grid = rd.LoadPoints(filename);
-            if (grid == null) return;
+            if (grid == null) return false;
             // Points are drawn two pixels wide only when the whole data range fits on the canvas;
             // otherwise one pixel each, so dense data does not smear.
             if (rd.rangeX > canvas.Width || rd.rangeY > canvas.Height)
@@ -100,6 +101,7 @@ namespace LandformsClassifier
             ClassifyPoints();                                                           // Classify points
             CreateSquareAreas();                                                        // Split bounding box in SQUARE_SIZE x SQUARE_SIZE chunks and compute useful info for each
             AnalyzeSquareAreas();                                                       // Analyze squares to compute landform features
+            return true;
         }
 
         /// <summary>
