@@ -26,23 +26,24 @@ namespace LandformsClassifier
                 string[] lineContent;
                 // Skips leading lines with fewer than three fields, such as headers; the first
                 // valid line seeds all min and max values. A file with no valid line reaches end
-                // of stream and ReadLine returns null, so Trim throws.
+                // of stream, where ReadLine returns null, and is rejected like a bad field.
                 do
                 {
                     line = sr.ReadLine();
+                    if (line == null) return null;
                     line = line.Trim();
                     Regex trim = new Regex(@"\s{2,}");
                     line = trim.Replace(line, " ");
                     lineContent = line.Split(' ');
                 } while (lineContent.Length < 3);
-                // The seed line is only used for the bounds and is never added to the list of
-                // points.
+                // The seed line gives the bounds and the first point.
                 this.minX = float.Parse(lineContent[0]);
                 this.maxX = minX;
                 this.minY = float.Parse(lineContent[1]);
                 this.maxY = minY;
                 this.minZ = float.Parse(lineContent[2]);
                 this.maxZ = minZ;
+                pList.Add(new Point(minX, minY, minZ));
                 while ((line = sr.ReadLine()) != null)
                 {
                     line = line.Trim();

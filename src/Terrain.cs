@@ -95,6 +95,11 @@ namespace LandformsClassifier
             // One colour per grid cell, filled by the Draw* methods and read back by
             // DrawParticularArea when zooming.
             imageBuff = new Color[grid.GetLength(0), grid.GetLength(1)];
+            // Each file starts from the state of a new Terrain: no extremes, no peaks or pits.
+            maxHz = maxHs = maxHa = maxHpr = maxHpl = 0;
+            minHz = minHs = minHa = minHpr = minHpl = 9999;
+            lowestAreas.Clear();
+            highestAreas.Clear();
             // The order matters: the Hindices read slope and aspect of neighbours, classification
             // reads the normalised Hindices, and the squares read the classes.
             ProcessGrid();                                                              // Process grid
@@ -483,10 +488,13 @@ namespace LandformsClassifier
             double Gh = ((window[2].z + 2 * window[5].z + window[8].z) - (window[0].z + 2 * window[3].z + window[6].z)) / 8;
 
             // Compute vertical gradient, compute aspect in degrees, map values from [-180, 180] to [0, 360]
-            float aspectD = (float)(Math.Atan2(((window[6].z + 2 * window[7].z + window[8].z) - (window[0].z + 2 * window[1].z + window[2].z)) / 8, -Gh) * TO_DEGREES);
+            double Gv = ((window[6].z + 2 * window[7].z + window[8].z) - (window[0].z + 2 * window[1].z + window[2].z)) / 8;
+            float aspectD = (float)(Math.Atan2(Gv, -Gh) * TO_DEGREES);
             // Example: 0 gives 90, -90 gives 180, 180 gives 270, and 91 gives 359. The result
-            // falls in the range [0, 360).
-            if (aspectD > 90)
+            // falls in the range [0, 360), or is the flat marker -1 where both gradients are 0.
+            if (Gv == 0 && Gh == 0)
+                window[4].aspectDeg = -1;
+            else if (aspectD > 90)
                 window[4].aspectDeg = 450 - aspectD;
             else window[4].aspectDeg = 90 - aspectD;
 

@@ -29,12 +29,21 @@ namespace LandformsClassifier.Tests
         }
 
         [Fact]
-        public void ReaderRejectsAFieldThatIsNotANumber()
+        public void ReaderTakesTheFirstDataLineAsAPoint()
+        {
+            Point[,] grid = new Reader().LoadPoints(Canvas.Write("0 0 1\n4 0 2\n4 4 3\n"));
+            Assert.Equal(1, grid[3, 0].z);
+        }
+
+        [Fact]
+        public void ReaderRejectsAFieldThatIsNotANumberAndAFileWithNoPoint()
         {
             Assert.Null(new Reader().LoadPoints(Canvas.Write("0 0 1\n4 x 2\n4 4 3\n")));
+            Assert.Null(new Reader().LoadPoints(Canvas.Write("")));
+            Assert.Null(new Reader().LoadPoints(Canvas.Write("3\nno points\n")));
 
             var canvas = new Canvas(20);
-            Assert.False(canvas.Terrain.LoadFile(Canvas.Write("0 0 1\n4 x 2\n4 4 3\n")));
+            Assert.False(canvas.Terrain.LoadFile(Canvas.Write("")));
             Assert.Equal(Color.White.ToArgb(), canvas.Image.GetPixel(10, 10).ToArgb());
         }
 

@@ -51,6 +51,15 @@ namespace LandformsClassifier.Tests
         }
 
         [Fact]
+        public void AFlatPlainHasTheFlatAspect()
+        {
+            var canvas = new Canvas(45);
+            canvas.Load(41, 41, (x, y) => 0);
+            canvas.Terrain.DrawTerrainAspect();
+            Assert.Equal(Color.LightGray.ToArgb(), canvas.At(20, 20));
+        }
+
+        [Fact]
         public void CurvatureImagesTellProfileFromPlan()
         {
             var canvas = new Canvas(45);
@@ -126,6 +135,44 @@ namespace LandformsClassifier.Tests
             canvas.Terrain.ComputeOverallH(0, 0, 0, 0, 100);
             canvas.Terrain.DrawHImage(0);
             Assert.DoesNotContain(Yellow, canvas.Pixels());
+        }
+
+        [Fact]
+        public void ASecondFileIsProcessedAsIfLoadedFirst()
+        {
+            // A tilted cone, and a bowl whose low point lies off the grid, so that several least
+            // H-indices are above 0.
+            var files = new Func<int, int, double?>[]
+            {
+                (x, y) => Cone(x, y) + 0.5 * x,
+                (x, y) => 0.01 * Math.Pow((x + 10) * (x + 10) + (y + 5) * (y + 5), 1.5)
+            };
+            foreach (var file in files)
+            {
+                var alone = new Canvas(45);
+                alone.Load(41, 41, file);
+                var second = new Canvas(45);
+                // On a plain, a small dome at (10, 10), a small pit at (25, 10) and a block far
+                // steeper than both files.
+                second.Load(41, 41, (x, y) => Math.Max(0, 1 - 0.01 * ((x - 10) * (x - 10) + (y - 10) * (y - 10)))
+                    - Math.Max(0, 1 - 0.01 * ((x - 25) * (x - 25) + (y - 10) * (y - 10))) + (x > 30 && y > 30 ? 200 : 0));
+                second.Load(41, 41, file);
+
+                alone.Terrain.DrawLandforms();
+                second.Terrain.DrawLandforms();
+                Assert.Equal(alone.Pixels(), second.Pixels());
+                foreach (double threshold in new[] { 0.2, 0.5, 0.8 })
+                    foreach (Func<Terrain, Action<double>> draw in new Func<Terrain, Action<double>>[]
+                    {
+                        t => t.DrawHimageOfZ, t => t.DrawHimageOfSlope, t => t.DrawHimageOfAspect,
+                        t => t.DrawHimageOfProfileCurvature, t => t.DrawHimageOfPlanCurvature
+                    })
+                    {
+                        draw(alone.Terrain)(threshold);
+                        draw(second.Terrain)(threshold);
+                        Assert.Equal(alone.Pixels(), second.Pixels());
+                    }
+            }
         }
 
         [Fact]
