@@ -36,13 +36,21 @@ namespace LandformsClassifier
                     line = trim.Replace(line, " ");
                     lineContent = line.Split(' ');
                 } while (lineContent.Length < 3);
-                // The seed line gives the bounds and the first point.
-                this.minX = float.Parse(lineContent[0]);
-                this.maxX = minX;
-                this.minY = float.Parse(lineContent[1]);
-                this.maxY = minY;
-                this.minZ = float.Parse(lineContent[2]);
-                this.maxZ = minZ;
+                // The seed line gives the bounds and the first point; a field that is not a
+                // number rejects the file, as on any later line.
+                try
+                {
+                    this.minX = float.Parse(lineContent[0]);
+                    this.maxX = minX;
+                    this.minY = float.Parse(lineContent[1]);
+                    this.maxY = minY;
+                    this.minZ = float.Parse(lineContent[2]);
+                    this.maxZ = minZ;
+                }
+                catch (FormatException)
+                {
+                    return null;
+                }
                 pList.Add(new Point(minX, minY, minZ));
                 while ((line = sr.ReadLine()) != null)
                 {
