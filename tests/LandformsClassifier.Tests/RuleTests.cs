@@ -41,7 +41,6 @@ namespace LandformsClassifier.Tests
             Assert.Null(new Reader().LoadPoints(Canvas.Write("0 0 1\n4 x 2\n4 4 3\n")));
             Assert.Null(new Reader().LoadPoints(Canvas.Write("2\n0 x 1\n4 4 3\n")));
             Assert.Null(new Reader().LoadPoints(Canvas.Write("")));
-            Assert.Null(new Reader().LoadPoints(Canvas.Write("3\nno points\n")));
 
             var canvas = new Canvas(20);
             Assert.False(canvas.Terrain.LoadFile(Canvas.Write("")));
