@@ -109,21 +109,23 @@ namespace LandformsClassifier
             this.rangeX = maxX - minX;
             this.rangeY = maxY - minY;
             this.rangeZ = maxZ - minZ;
-            // Scales offsets so the maximum maps to index rangeX - 1. Example: rangeX 100, x
-            // offset 100 gives 100 * 0.99 = 99. A range of 0 divides by zero.
-            float ratioX = (rangeX - 1f) / rangeX;
-            float ratioY = (rangeY - 1f) / rangeY;
+            // Grid size is the truncated coordinate range, one cell per unit; a range below 1
+            // gives one cell.
+            int cellsX = Math.Max(1, (int)rangeX);
+            int cellsY = Math.Max(1, (int)rangeY);
+            // Scales offsets so the maximum maps to the last index. Example: rangeX 100, x offset
+            // 100 gives 100 * 99 / 100 = 99, and so does rangeX 100.6; a range below 1 gives 0.
+            float ratioX = (cellsX - 1f) / Math.Max(1f, rangeX);
+            float ratioY = (cellsY - 1f) / Math.Max(1f, rangeY);
 
-            // Grid size is the truncated coordinate range, one cell per unit; ranges below 1 give
-            // an empty dimension.
-            var matrix = new Point[(int)rangeY, (int)rangeX];
+            var matrix = new Point[cellsY, cellsX];
             int col;
             int row;
             foreach (Point p in pList)
             {
                 col = (int)Math.Round((p.x - minX) * ratioX);
                 // matrix is row[inverted], col
-                row = (int)rangeY - 1 - (int)Math.Round((p.y - minY) * ratioY);
+                row = cellsY - 1 - (int)Math.Round((p.y - minY) * ratioY);
                 if (matrix[row,col] != null)
                 {
                     //add point as a linked list

@@ -36,6 +36,19 @@ namespace LandformsClassifier.Tests
         }
 
         [Fact]
+        public void ReaderPutsTheEndsOfAFractionalRangeOrOneBelowOneInTheGrid()
+        {
+            // x spans 4.6, 4 cells; y spans 0.5, one cell.
+            string path = Canvas.Write("0 0 1\n4.6 0.5 2\n");
+            Point[,] grid = new Reader().LoadPoints(path);
+            Assert.Equal(1, grid.GetLength(0));
+            Assert.Equal(4, grid.GetLength(1));
+            Assert.Equal(1, grid[0, 0].z);
+            Assert.Equal(2, grid[0, 3].z);
+            Assert.True(new Canvas(20).Terrain.LoadFile(path));
+        }
+
+        [Fact]
         public void ReaderRejectsAFieldThatIsNotANumberAndAFileWithNoPoint()
         {
             Assert.Null(new Reader().LoadPoints(Canvas.Write("0 0 1\n4 x 2\n4 4 3\n")));
