@@ -390,7 +390,8 @@ namespace LandformsClassifier
             Point[] window = new Point[9];                              // Window of 9 neighbors (3x3)
             window[4] = grid[i, j];                                     // Save central point
             // dist1 is the search length north, dist2 south, dist3 west and dist4 east. Each is
-            // cut near the border so the search never reaches an index outside the allowed ring.
+            // cut near its border so the search never reaches an index outside the allowed ring; on
+            // a small grid both limits of a direction are cut.
             int dist1 = MAX_DIST;                                       // Set first constant distance in all 8 directions to 10
             int dist2 = MAX_DIST;
             int dist3 = MAX_DIST;
@@ -402,11 +403,11 @@ namespace LandformsClassifier
                 // at most row 1.
                 if (i <= dist1)
                     dist1 = i - 1;
-                else if (i >= grid.GetLength(0) - 1 - dist1)
+                if (i >= grid.GetLength(0) - 1 - MAX_DIST)
                     dist2 = grid.GetLength(0) - 2 - i;
                 if (j <= MAX_DIST)
                     dist3 = j - 1;
-                else if (j >= grid.GetLength(1) - 1 - MAX_DIST)
+                if (j >= grid.GetLength(1) - 1 - MAX_DIST)
                     dist4 = grid.GetLength(1) - 2 - j;
             }
             else
@@ -414,11 +415,11 @@ namespace LandformsClassifier
                 // Same clamping as above, one cell further in on every side.
                 if (i <= dist1 + 1)
                     dist1 = i - 2;
-                else if (i >= grid.GetLength(0) - 2 - dist1)
+                if (i >= grid.GetLength(0) - 2 - MAX_DIST)
                     dist2 = grid.GetLength(0) - 3 - i;
                 if (j <= MAX_DIST + 1)
                     dist3 = j - 2;
-                else if (j >= grid.GetLength(1) - 2 - MAX_DIST)
+                if (j >= grid.GetLength(1) - 2 - MAX_DIST)
                     dist4 = grid.GetLength(1) - 3 - j;
             }
 

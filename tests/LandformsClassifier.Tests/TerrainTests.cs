@@ -176,6 +176,15 @@ namespace LandformsClassifier.Tests
         }
 
         [Fact]
+        public void ASmallGridLoadsWithAGapBelowAndBesidePoints()
+        {
+            // 15 x 15 cells with no point in the lower right block: searches of ten cells south
+            // from row 5 or east from column 5 would run past the last row or column.
+            var canvas = new Canvas(20);
+            Assert.True(canvas.Load(15, 15, (x, y) => x >= 5 && y < 10 ? (double?)null : x));
+        }
+
+        [Fact]
         public void BackgroundIsBlackOrWhite()
         {
             var canvas = LoadCone();
