@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 
@@ -37,14 +38,15 @@ namespace LandformsClassifier
                     lineContent = line.Split(' ');
                 } while (lineContent.Length < 3);
                 // The seed line gives the bounds and the first point; a field that is not a
-                // number rejects the file, as on any later line.
+                // number rejects the file, as on any later line. Numbers have a decimal point
+                // whatever the machine's locale.
                 try
                 {
-                    this.minX = float.Parse(lineContent[0]);
+                    this.minX = float.Parse(lineContent[0], CultureInfo.InvariantCulture);
                     this.maxX = minX;
-                    this.minY = float.Parse(lineContent[1]);
+                    this.minY = float.Parse(lineContent[1], CultureInfo.InvariantCulture);
                     this.maxY = minY;
-                    this.minZ = float.Parse(lineContent[2]);
+                    this.minZ = float.Parse(lineContent[2], CultureInfo.InvariantCulture);
                     this.maxZ = minZ;
                 }
                 catch (FormatException)
@@ -65,7 +67,7 @@ namespace LandformsClassifier
                         {
                             // A line with a non-numeric field aborts the whole load and returns
                             // null after echoing the line and its fields.
-                            p = new Point(float.Parse(lineContent[0]), float.Parse(lineContent[1]), float.Parse(lineContent[2]));
+                            p = new Point(float.Parse(lineContent[0], CultureInfo.InvariantCulture), float.Parse(lineContent[1], CultureInfo.InvariantCulture), float.Parse(lineContent[2], CultureInfo.InvariantCulture));
                         }
                         catch (FormatException)
                         {

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using Xunit;
 
 namespace LandformsClassifier.Tests
@@ -46,6 +47,24 @@ namespace LandformsClassifier.Tests
             Assert.Equal(1, grid[0, 0].z);
             Assert.Equal(2, grid[0, 3].z);
             Assert.True(new Canvas(20).Terrain.LoadFile(path));
+        }
+
+        [Fact]
+        public void ReaderReadsDecimalPointsUnderALocaleWithADecimalComma()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Point[,] grid = new Reader().LoadPoints(Canvas.Write("0 0 1.5\n4.5 4 2.25\n"));
+                Assert.Equal(4, grid.GetLength(1));
+                Assert.Equal(1.5f, grid[3, 0].z);
+                Assert.Equal(2.25f, grid[0, 3].z);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
