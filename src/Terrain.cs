@@ -1524,8 +1524,8 @@ namespace LandformsClassifier
             float x, y;
             Color color;
             // Maps z linearly onto the blue channel. Example: a range of 510 gives 0.5 per unit,
-            // so minZ gives 0 and maxZ gives 255.
-            float ratio = 255 / rd.rangeZ;
+            // so minZ gives 0 and maxZ gives 255. Flat data, of range 0, gives 0.
+            float ratio = rd.rangeZ > 0 ? 255 / rd.rangeZ : 0;
             for (int i = 1; i < n; i++)
             {
                 for (int j = 1; j < m; j++)

@@ -34,6 +34,11 @@ namespace LandformsClassifier.Tests
 
             Assert.True(Color.FromArgb(canvas.At(30, 20)).B > Color.FromArgb(canvas.At(10, 20)).B + 100);
             Assert.Equal(170, Color.FromArgb(canvas.At(10, 20)).G);
+
+            // Flat ground is all one colour.
+            canvas.Load(41, 41, (x, y) => 3);
+            canvas.Terrain.DrawTerrainZ();
+            Assert.Equal(Color.FromArgb(0, 170, 0).ToArgb(), canvas.At(30, 20));
         }
 
         [Fact]
