@@ -1139,6 +1139,12 @@ namespace LandformsClassifier
                                     exploringAreas.Enqueue(a);
                                 }
                             }
+                            // Else they stay free for a square of the area that has more empty brothers
+                            else
+                            {
+                                foreach (Area a in tempConnectedAreas)
+                                    a.visited = false;
+                            }
                         } while (exploringAreas.Count > 0);
 
                         // After having explored all empty areas, if the your locally built struct is bigger then 49 (7 x 7) add them to General Struct
@@ -1146,6 +1152,12 @@ namespace LandformsClassifier
                         {
                             foreach (Area a in tempAreas)
                                 a.landform = LandformsE.WATER;
+                        }
+                        // Else they stay free for a later search, which may start where more brothers are empty
+                        else
+                        {
+                            foreach (Area a in tempAreas)
+                                a.visited = false;
                         }
                         tempAreas.Clear();
                     }
