@@ -1364,7 +1364,7 @@ namespace LandformsClassifier
                             if (z > areas[i - 1, j].avgZ && z > areas[i - 1, j + 1].avgZ && z > areas[i, j + 1].avgZ && z > areas[i + 1, j + 1].avgZ && z > areas[i + 1, j].avgZ && z > areas[i + 1, j - 1].avgZ && z > areas[i, j - 1].avgZ)
                                 highestAreas.Add(areas[i, j]);
                         }
-                        else if (z < areas[i - 1, j].avgZ && z < areas[i - 1, j + 1].avgZ && z < areas[i, j + 1].avgZ && z < areas[i + 1, j + 1].avgZ && z < areas[i + 1, j].avgZ && z < areas[i + 1, j - 1].avgZ && z < areas[i, j - 1].avgZ)      // Check if current area z is lower then it's surrounding
+                        else if (z < areas[i - 1, j - 1].avgZ && z < areas[i - 1, j].avgZ && z < areas[i - 1, j + 1].avgZ && z < areas[i, j + 1].avgZ && z < areas[i + 1, j + 1].avgZ && z < areas[i + 1, j].avgZ && z < areas[i + 1, j - 1].avgZ && z < areas[i, j - 1].avgZ)      // Check if current area z is lower then it's surrounding
                             lowestAreas.Add(areas[i, j]);
                     }
                 }
