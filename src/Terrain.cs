@@ -1402,6 +1402,7 @@ namespace LandformsClassifier
                     else color = Color.Gray;
                     brush = new SolidBrush(color);
                     g.FillRectangle(brush, x, y, width, height);
+                    brush.Dispose();
                 }
             }
             color = Color.White;
@@ -1419,6 +1420,7 @@ namespace LandformsClassifier
                     g.FillRectangle(brush, x, y, width, height);
                 }
             }
+            brush.Dispose();
             color = Color.Aqua;
             brush = new SolidBrush(color);
             foreach (Area a in highestAreas)
@@ -1432,6 +1434,7 @@ namespace LandformsClassifier
                     g.FillRectangle(brush, x, y, width, height);
                 }
             }
+            brush.Dispose();
             canvas.Invalidate();
 
             // Zoom is turned off here because imageBuff holds point colours, not the landform
@@ -1518,6 +1521,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1550,6 +1554,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1606,6 +1611,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1671,6 +1677,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1711,6 +1718,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1750,6 +1758,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1785,6 +1794,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1821,6 +1831,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1857,6 +1868,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1893,6 +1905,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1929,6 +1942,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -1965,6 +1979,7 @@ namespace LandformsClassifier
                         imageBuff[i, j] = color;
                         SolidBrush brush = new SolidBrush(color);
                         g.FillEllipse(brush, x, y, POINT_SIZE, POINT_SIZE);
+                        brush.Dispose();
                     }
                 }
             }
@@ -2039,6 +2054,7 @@ namespace LandformsClassifier
                 {
                     SolidBrush brush = new SolidBrush(imageBuff[i, j]);
                     g.FillEllipse(brush, jj, ii, 2, 2);
+                    brush.Dispose();
                 }
             }
             canvas.Invalidate();
