@@ -809,25 +809,25 @@ namespace LandformsClassifier
         {
             // Skips two border lines on each side, matching the ring where points get classified.
             // Example: length 27 gives 23, which is 4 full squares plus a strip 3 wide.
-            int height = grid.GetLength(1) - 4;                             // Height of grid
-            int width = grid.GetLength(0) - 4;                              // Width of grid
-            int specHeight = height % SQUARE_SIZE;                          // Non-divisibles
+            int width = grid.GetLength(1) - 4;                              // Width of grid
+            int height = grid.GetLength(0) - 4;                             // Height of grid
             int specWidth = width % SQUARE_SIZE;                            // Non-divisibles
-            int rows = height / SQUARE_SIZE;                                // Number of rows of size SQUARE_SIZE x SQUARE_SIZE
+            int specHeight = height % SQUARE_SIZE;                          // Non-divisibles
             int columns = width / SQUARE_SIZE;                              // Number of columns of size SQUARE_SIZE x SQUARE_SIZE
+            int rows = height / SQUARE_SIZE;                                // Number of rows of size SQUARE_SIZE x SQUARE_SIZE
 
             // Initialize matrix
-            if (specHeight == 0)
+            if (specWidth == 0)
             {
-                if (specWidth == 0)
-                    areas = new Area[columns, rows];
-                else areas = new Area[columns + 1, rows];
+                if (specHeight == 0)
+                    areas = new Area[rows, columns];
+                else areas = new Area[rows + 1, columns];
             }
             else
             {
-                if (specWidth == 0)
-                    areas = new Area[columns, rows + 1];
-                else areas = new Area[columns + 1, rows + 1];
+                if (specHeight == 0)
+                    areas = new Area[rows, columns + 1];
+                else areas = new Area[rows + 1, columns + 1];
             }
 
             // Variables for iterating and holding temp values
@@ -846,9 +846,9 @@ namespace LandformsClassifier
             float avgZperSquare = 0;
 
             // 1. CREATE AREAS THAT DON'T CONTAIN SPEC WIDTH OR HEIGHT
-            for (i = 0; i < columns; i++)
+            for (i = 0; i < rows; i++)
             {
-                for (j = 0; j < rows; j++)
+                for (j = 0; j < columns; j++)
                 {
                     // The first grid index goes with startY and the second with startX. Area x and
                     // y are grid indices, not data coordinates.
@@ -907,13 +907,13 @@ namespace LandformsClassifier
             }
 
             // 2. CREATE AREAS THAT CONTAIN SPEC WIDTH (IF ANY)
-            if (specHeight != 0)
+            if (specWidth != 0)
             {
-                // This strip lies along the second grid index and is specHeight cells wide.
-                startX = rows * SQUARE_SIZE + 2;
-                endX = startX + specHeight;
+                // This strip lies along the second grid index and is specWidth cells wide.
+                startX = columns * SQUARE_SIZE + 2;
+                endX = startX + specWidth;
 
-                for (i = 0; i < columns; i++)
+                for (i = 0; i < rows; i++)
                 {
                     startY = i * SQUARE_SIZE + 2;
                     endY = startY + SQUARE_SIZE;
@@ -952,7 +952,7 @@ namespace LandformsClassifier
                             }
                         }
                     }
-                    areas[i, rows] = new Area(startX, startY, i, rows, specHeight, SQUARE_SIZE, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
+                    areas[i, columns] = new Area(startX, startY, i, columns, specWidth, SQUARE_SIZE, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
                     numOfPointsPerSquare = 0;
                     avgZperSquare = 0;
                     numOfFlatPoints = 0;
@@ -964,12 +964,12 @@ namespace LandformsClassifier
             }
 
             // 3. CREATE AREAS THAT CONTAIN SPEC HEIGHT (IF ANY)
-            if (specWidth != 0)
+            if (specHeight != 0)
             {
-                // This strip lies along the first grid index and is specWidth cells wide.
-                startY = columns * SQUARE_SIZE + 2;
-                endY = startY + specWidth;
-                for (i = 0; i < rows; i++)
+                // This strip lies along the first grid index and is specHeight cells high.
+                startY = rows * SQUARE_SIZE + 2;
+                endY = startY + specHeight;
+                for (i = 0; i < columns; i++)
                 {
                     startX = i * SQUARE_SIZE + 2;
                     endX = startX + SQUARE_SIZE;
@@ -1008,7 +1008,7 @@ namespace LandformsClassifier
                             }
                         }
                     }
-                    areas[columns, i] = new Area(startX, startY, columns, i, SQUARE_SIZE, specWidth, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
+                    areas[rows, i] = new Area(startX, startY, rows, i, SQUARE_SIZE, specHeight, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
                     numOfPointsPerSquare = 0;
                     avgZperSquare = 0;
                     numOfFlatPoints = 0;
@@ -1019,12 +1019,12 @@ namespace LandformsClassifier
                 }
 
                 // 4. CREATE AREAS THAT CONTAIN SPEC WIDTH AND SPEC HEIGHT (IF ANY)
-                if (specHeight != 0)
+                if (specWidth != 0)
                 {
-                    startX = rows * SQUARE_SIZE + 2;
-                    startY = columns * SQUARE_SIZE + 2;
-                    endX = startX + specHeight;
-                    endY = startY + specWidth;
+                    startX = columns * SQUARE_SIZE + 2;
+                    startY = rows * SQUARE_SIZE + 2;
+                    endX = startX + specWidth;
+                    endY = startY + specHeight;
 
                     // Iterate through square and gather necessary data for future computing
                     for (int y = startY; y < endY; y++)
@@ -1060,7 +1060,7 @@ namespace LandformsClassifier
                             }
                         }
                     }
-                    areas[columns, rows] = new Area(startX, startY, columns, rows, specHeight, specWidth, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
+                    areas[rows, columns] = new Area(startX, startY, rows, columns, specWidth, specHeight, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
                 }
             }
         }
