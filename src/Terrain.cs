@@ -839,10 +839,10 @@ namespace LandformsClassifier
 
             int numOfPointsPerSquare = 0;
             int numOfFlatPoints = 0;
-            int numOfUniformSlopePoints = 0;
+            int numOfSlopePoints = 0;
             int numOfOppAspPoints = 0;
             int numOfTerEdgesPoints = 0;
-            int numOfSimpleCurvedSlopePoints = 0;
+            int numOfOtherPoints = 0;
             float avgZperSquare = 0;
 
             // 1. CREATE AREAS THAT DON'T CONTAIN SPEC WIDTH OR HEIGHT
@@ -881,28 +881,28 @@ namespace LandformsClassifier
                                         numOfTerEdgesPoints++;
                                         break;
                                     case TerrainFeatureE.UNIFORM_SLOPE:
-                                        numOfUniformSlopePoints++;
+                                        numOfSlopePoints++;
                                         break;
                                     case TerrainFeatureE.CURVED_SLOPE:
-                                        numOfUniformSlopePoints++;
+                                        numOfSlopePoints++;
                                         break;
                                     default:
-                                        numOfSimpleCurvedSlopePoints++;
+                                        numOfOtherPoints++;
                                         break;
                                 }
                             }
                         }
                     }
-                    areas[i, j] = new Area(startX, startY, i, j, SQUARE_SIZE, SQUARE_SIZE, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
+                    areas[i, j] = new Area(startX, startY, i, j, SQUARE_SIZE, SQUARE_SIZE, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfOtherPoints);
                     // The counters are shared by every square, so they must be reset before the
                     // next one.
                     numOfPointsPerSquare = 0;
                     avgZperSquare = 0;
                     numOfFlatPoints = 0;
-                    numOfUniformSlopePoints = 0;
+                    numOfSlopePoints = 0;
                     numOfOppAspPoints = 0;
                     numOfTerEdgesPoints = 0;
-                    numOfSimpleCurvedSlopePoints = 0;
+                    numOfOtherPoints = 0;
                 }
             }
 
@@ -940,26 +940,26 @@ namespace LandformsClassifier
                                         numOfTerEdgesPoints++;
                                         break;
                                     case TerrainFeatureE.UNIFORM_SLOPE:
-                                        numOfUniformSlopePoints++;
+                                        numOfSlopePoints++;
                                         break;
                                     case TerrainFeatureE.CURVED_SLOPE:
-                                        numOfUniformSlopePoints++;
+                                        numOfSlopePoints++;
                                         break;
                                     default:
-                                        numOfSimpleCurvedSlopePoints++;
+                                        numOfOtherPoints++;
                                         break;
                                 }
                             }
                         }
                     }
-                    areas[i, columns] = new Area(startX, startY, i, columns, specWidth, SQUARE_SIZE, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
+                    areas[i, columns] = new Area(startX, startY, i, columns, specWidth, SQUARE_SIZE, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfOtherPoints);
                     numOfPointsPerSquare = 0;
                     avgZperSquare = 0;
                     numOfFlatPoints = 0;
-                    numOfUniformSlopePoints = 0;
+                    numOfSlopePoints = 0;
                     numOfOppAspPoints = 0;
                     numOfTerEdgesPoints = 0;
-                    numOfSimpleCurvedSlopePoints = 0;
+                    numOfOtherPoints = 0;
                 }
             }
 
@@ -996,26 +996,26 @@ namespace LandformsClassifier
                                         numOfTerEdgesPoints++;
                                         break;
                                     case TerrainFeatureE.UNIFORM_SLOPE:
-                                        numOfUniformSlopePoints++;
+                                        numOfSlopePoints++;
                                         break;
                                     case TerrainFeatureE.CURVED_SLOPE:
-                                        numOfUniformSlopePoints++;
+                                        numOfSlopePoints++;
                                         break;
                                     default:
-                                        numOfSimpleCurvedSlopePoints++;
+                                        numOfOtherPoints++;
                                         break;
                                 }
                             }
                         }
                     }
-                    areas[rows, i] = new Area(startX, startY, rows, i, SQUARE_SIZE, specHeight, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
+                    areas[rows, i] = new Area(startX, startY, rows, i, SQUARE_SIZE, specHeight, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfOtherPoints);
                     numOfPointsPerSquare = 0;
                     avgZperSquare = 0;
                     numOfFlatPoints = 0;
-                    numOfUniformSlopePoints = 0;
+                    numOfSlopePoints = 0;
                     numOfOppAspPoints = 0;
                     numOfTerEdgesPoints = 0;
-                    numOfSimpleCurvedSlopePoints = 0;
+                    numOfOtherPoints = 0;
                 }
 
                 // 4. CREATE AREAS THAT CONTAIN SPEC WIDTH AND SPEC HEIGHT (IF ANY)
@@ -1048,19 +1048,19 @@ namespace LandformsClassifier
                                         numOfTerEdgesPoints++;
                                         break;
                                     case TerrainFeatureE.UNIFORM_SLOPE:
-                                        numOfUniformSlopePoints++;
+                                        numOfSlopePoints++;
                                         break;
                                     case TerrainFeatureE.CURVED_SLOPE:
-                                        numOfUniformSlopePoints++;
+                                        numOfSlopePoints++;
                                         break;
                                     default:
-                                        numOfSimpleCurvedSlopePoints++;
+                                        numOfOtherPoints++;
                                         break;
                                 }
                             }
                         }
                     }
-                    areas[rows, columns] = new Area(startX, startY, rows, columns, specWidth, specHeight, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfUniformSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfSimpleCurvedSlopePoints);
+                    areas[rows, columns] = new Area(startX, startY, rows, columns, specWidth, specHeight, numOfPointsPerSquare, avgZperSquare, numOfFlatPoints, numOfSlopePoints, numOfTerEdgesPoints, numOfOppAspPoints, numOfOtherPoints);
                 }
             }
         }
