@@ -1261,18 +1261,16 @@ namespace LandformsClassifier
         /// <returns></returns>
         private void AnalyzeEdgeSurrounding(List<Area> edgeAreas)
         {
-            float edgeAvgZ = 0;
+            float surArSumZ = 0;
             float surArAvgZ;
-            float sum = 0;
+            float edgeSumZ = 0;
             Area a;
             List<Area> surroundingAreas = new List<Area>();
             Queue<Area> exploringAreas = new Queue<Area>();
 
-            // sum holds the edge squares' heights for the edge average, which is taken below as
-            // avgZ.
             foreach (Area ar in edgeAreas)
             {
-                sum += ar.avgZ;
+                edgeSumZ += ar.avgZ;
                 // Check if surrounding are slope. If so add to list and check for them surrounding as well (avoid edge areas as well)
                 IsSlopeArea(ar.i - 1, ar.j - 1, surroundingAreas, exploringAreas);
                 IsSlopeArea(ar.i - 1, ar.j, surroundingAreas, exploringAreas);
@@ -1304,16 +1302,16 @@ namespace LandformsClassifier
 
                 // Compute average height of surrounding slope area
                 foreach (Area ar in surroundingAreas)
-                    edgeAvgZ += ar.avgZ;
-                float avgZ = sum / edgeAreas.Count;
-                surArAvgZ = edgeAvgZ / surroundingAreas.Count;
+                    surArSumZ += ar.avgZ;
+                float edgeAvgZ = edgeSumZ / edgeAreas.Count;
+                surArAvgZ = surArSumZ / surroundingAreas.Count;
 
                 // Compare the average heights of edge areas and surrounding areas. 
                 // If edge area is higher then label the surrounding slope areas as hill, if lower then valley
                 LandformsE edgeType = LandformsE.NULL;
                 // Edges lower than the slopes around them mean a valley; otherwise a hill. When
                 // the two are equal, the result is a hill.
-                if (avgZ < surArAvgZ)
+                if (edgeAvgZ < surArAvgZ)
                     edgeType = LandformsE.VALLEY;
                 else edgeType = LandformsE.HILL;
 
