@@ -178,8 +178,7 @@ namespace LandformsClassifier
         /// <param name="window"></param>
         private void ComputeHindices(Point[] window)
         {
-            // Holds 1/√2 (about 0.7071), not √2.
-            float sqrt2 = (float)(1 / Math.Sqrt(2));                // E1 = 1 / √2, E2 = 0 (2D)
+            float invSqrt2 = (float)(1 / Math.Sqrt(2));             // E1 = 1 / √2, E2 = 0 (2D)
             float E1 = 0;
             float E2 = 0;
             float Hz_x = 0;
@@ -204,16 +203,16 @@ namespace LandformsClassifier
                     switch (i)
                     {
                         case 0:
-                            E1 = -sqrt2;
-                            E2 = -sqrt2;
+                            E1 = -invSqrt2;
+                            E2 = -invSqrt2;
                             break;
                         case 1:
                             E1 = 0;
                             E2 = -1;
                             break;
                         case 2:
-                            E1 = sqrt2;
-                            E2 = -sqrt2;
+                            E1 = invSqrt2;
+                            E2 = -invSqrt2;
                             break;
                         case 3:
                             E1 = -1;
@@ -225,16 +224,16 @@ namespace LandformsClassifier
                             E2 = 0;
                             break;
                         case 6:
-                            E1 = -sqrt2;
-                            E2 = sqrt2;
+                            E1 = -invSqrt2;
+                            E2 = invSqrt2;
                             break;
                         case 7:
                             E1 = 0;
                             E2 = 1;
                             break;
                         case 8:
-                            E1 = sqrt2;
-                            E2 = sqrt2;
+                            E1 = invSqrt2;
+                            E2 = invSqrt2;
                             break;
                     }
 
