@@ -380,81 +380,81 @@ namespace LandformsClassifier
         /// </summary>
         /// <param name="i"></param>
         /// <param name="j"></param>
-        /// <param name="param"></param>
+        /// <param name="localFeatures"></param>
         /// <returns></returns>
-        private Point[] GetWindow(int i, int j, bool param)
+        private Point[] GetWindow(int i, int j, bool localFeatures)
         {
             // Slots are 0 NW, 1 N, 2 NE, 3 W, 4 centre, 5 E, 6 SW, 7 S, 8 SE. Rows are i (north is
             // i-1) and columns are j (west is j-1).
             Point[] window = new Point[9];                              // Window of 9 neighbors (3x3)
             window[4] = grid[i, j];                                     // Save central point
-            // dist1 is the search length north, dist2 south, dist3 west and dist4 east. Each is
-            // cut near its border so the search never reaches an index outside the allowed ring; on
-            // a small grid both limits of a direction are cut.
-            int dist1 = MAX_DIST;                                       // Set first constant distance in all 8 directions to 10
-            int dist2 = MAX_DIST;
-            int dist3 = MAX_DIST;
-            int dist4 = MAX_DIST;
+            // Each search length, north, south, west and east, is cut near its border so the search
+            // never reaches an index outside the allowed ring; on a small grid both limits of a
+            // direction are cut.
+            int distNorth = MAX_DIST;                                   // Set first constant distance in all 8 directions to 10
+            int distSouth = MAX_DIST;
+            int distWest = MAX_DIST;
+            int distEast = MAX_DIST;
 
-            if (param)                                                  // 'true' - local terrain features, 'false' - Hindices
+            if (localFeatures)                                          // 'true' - local terrain features, 'false' - Hindices
             {
-                // Example: with i = 4 and param true, dist1 = 3, so the northward search can reach
-                // at most row 1.
-                if (i <= dist1)
-                    dist1 = i - 1;
+                // Example: with i = 4 and localFeatures true, distNorth = 3, so the northward search
+                // can reach at most row 1.
+                if (i <= distNorth)
+                    distNorth = i - 1;
                 if (i >= grid.GetLength(0) - 1 - MAX_DIST)
-                    dist2 = grid.GetLength(0) - 2 - i;
+                    distSouth = grid.GetLength(0) - 2 - i;
                 if (j <= MAX_DIST)
-                    dist3 = j - 1;
+                    distWest = j - 1;
                 if (j >= grid.GetLength(1) - 1 - MAX_DIST)
-                    dist4 = grid.GetLength(1) - 2 - j;
+                    distEast = grid.GetLength(1) - 2 - j;
             }
             else
             {
                 // Same clamping as above, one cell further in on every side.
-                if (i <= dist1 + 1)
-                    dist1 = i - 2;
+                if (i <= distNorth + 1)
+                    distNorth = i - 2;
                 if (i >= grid.GetLength(0) - 2 - MAX_DIST)
-                    dist2 = grid.GetLength(0) - 3 - i;
+                    distSouth = grid.GetLength(0) - 3 - i;
                 if (j <= MAX_DIST + 1)
-                    dist3 = j - 2;
+                    distWest = j - 2;
                 if (j >= grid.GetLength(1) - 2 - MAX_DIST)
-                    dist4 = grid.GetLength(1) - 3 - j;
+                    distEast = grid.GetLength(1) - 3 - j;
             }
 
 
             // Diagonal searches use the shorter of the two limits that apply, so the walk stays
             // inside both borders.
             if (grid[i - 1, j - 1] == null)
-                window[0] = NearestNeighbourNW(i - 1, j - 1, Math.Min(dist1, dist3));
+                window[0] = NearestNeighbourNW(i - 1, j - 1, Math.Min(distNorth, distWest));
             else window[0] = grid[i - 1, j - 1];
 
             if (grid[i - 1, j] == null)
-                window[1] = NearestNeighbourN(i - 1, j, dist1);
+                window[1] = NearestNeighbourN(i - 1, j, distNorth);
             else window[1] = grid[i - 1, j];
 
             if (grid[i - 1, j + 1] == null)
-                window[2] = NearestNeighbourNE(i - 1, j + 1, Math.Min(dist1, dist4));
+                window[2] = NearestNeighbourNE(i - 1, j + 1, Math.Min(distNorth, distEast));
             else window[2] = grid[i - 1, j + 1];
 
             if (grid[i, j + 1] == null)
-                window[5] = NearestNeighbourE(i, j + 1, dist4);
+                window[5] = NearestNeighbourE(i, j + 1, distEast);
             else window[5] = grid[i, j + 1];
 
             if (grid[i + 1, j + 1] == null)
-                window[8] = NearestNeighbourSE(i + 1, j + 1, Math.Min(dist2, dist4));
+                window[8] = NearestNeighbourSE(i + 1, j + 1, Math.Min(distSouth, distEast));
             else window[8] = grid[i + 1, j + 1];
 
             if (grid[i + 1, j] == null)
-                window[7] = NearestNeighbourS(i + 1, j, dist2);
+                window[7] = NearestNeighbourS(i + 1, j, distSouth);
             else window[7] = grid[i + 1, j];
 
             if (grid[i + 1, j - 1] == null)
-                window[6] = NearestNeighbourSW(i + 1, j - 1, Math.Min(dist2, dist3));
+                window[6] = NearestNeighbourSW(i + 1, j - 1, Math.Min(distSouth, distWest));
             else window[6] = grid[i + 1, j - 1];
 
             if (grid[i, j - 1] == null)
-                window[3] = NearestNeighbourW(i, j - 1, dist3);
+                window[3] = NearestNeighbourW(i, j - 1, distWest);
             else window[3] = grid[i, j - 1];
 
             return window;
