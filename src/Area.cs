@@ -46,9 +46,9 @@ namespace LandformsClassifier
             this.edgePointNo = edgePoints;
             this.oppAspectPointNo = oppAspectPoints;
             this.otherPointNo = otherPoints;
-            this.ratioFlat = (float)flatPoints / (float)pointsNo;
-            this.ratioSlope = (float)slopePoints / (float)pointsNo;
-            this.ratioOtherPoints = (float)otherPoints / (float)pointsNo;
+            this.ratioFlat = (float)flatPoints / pointsNo;
+            this.ratioSlope = (float)slopePoints / pointsNo;
+            this.ratioOtherPoints = (float)otherPoints / pointsNo;
 
             // A single edge or opposite-aspect point is not enough to mark the block; it takes at
             // least two of either.
