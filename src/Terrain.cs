@@ -1196,7 +1196,6 @@ namespace LandformsClassifier
         {
             int n = areas.GetLength(0) - 1;
             int m = areas.GetLength(1) - 1;
-            List<List<Area>> globalAreas = new List<List<Area>>();
             List<Area> localAreas;
             Queue<Area> exploringAreas = new Queue<Area>();
             Area a;
@@ -1229,7 +1228,6 @@ namespace LandformsClassifier
                         // Each edge region is settled as soon as it is complete, before the next
                         // region starts.
                         AnalyzeEdgeSurrounding(localAreas);
-                        globalAreas.Add(localAreas);
                     }
                 }
             }
