@@ -25,7 +25,7 @@ namespace LandformsClassifier
             // Indices as DrawTerrainFeatures and ComputeOverallH read them.
             featureCheckBoxes = new CheckBox[] { flatCheckBox, oppAspectCheckBox, terrainEdgesCheckBox, uniformSlopeCheckBox, curvedSlopeCheckBox };
             parameterCheckBoxes = new CheckBox[] { hzCheckBox, hsCheckBox, haCheckBox, hprCheckBox, hplCheckBox };
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < featureCheckBoxes.Length; i++)
             {
                 terrain.SetTerrainFeature(i, featureCheckBoxes[i].Checked);
                 terrain.SetParameter(i, parameterCheckBoxes[i].Checked);
