@@ -1448,28 +1448,28 @@ namespace LandformsClassifier
             int m = grid.GetLength(1) - 2;
             float x, y;
             Color color;
-            Color red;
-            Color blue;
-            Color violet;
-            Color orange;
-            Color yellow;
+            Color flatColor;
+            Color oppAspectColor;
+            Color edgesColor;
+            Color curvedSlopeColor;
+            Color uniformSlopeColor;
             Color gray;
             if (bgColor.Equals(Color.Black))                                        // Check current background
             {
-                red = Color.Red;
-                blue = Color.Aqua;
-                violet = Color.Violet;
-                yellow = Color.Yellow;
-                orange = Color.Orange;
+                flatColor = Color.Red;
+                oppAspectColor = Color.Aqua;
+                edgesColor = Color.Violet;
+                uniformSlopeColor = Color.Yellow;
+                curvedSlopeColor = Color.Orange;
                 gray = Color.Gray;
             }
             else
             {
-                red = Color.Green;
-                blue = Color.Blue;
-                violet = Color.DarkViolet;
-                yellow = Color.Red;
-                orange = Color.DarkOrange;
+                flatColor = Color.Green;
+                oppAspectColor = Color.Blue;
+                edgesColor = Color.DarkViolet;
+                uniformSlopeColor = Color.Red;
+                curvedSlopeColor = Color.DarkOrange;
                 gray = Color.DarkGray;
             }
 
@@ -1486,27 +1486,27 @@ namespace LandformsClassifier
                         {
                             case TerrainFeatureE.FLAT:
                                 if (terFeatures[0])
-                                    color = red;
+                                    color = flatColor;
                                 else color = gray;
                                 break;
                             case TerrainFeatureE.OPP_ASPECT:
                                 if (terFeatures[1])
-                                    color = blue;
+                                    color = oppAspectColor;
                                 else color = gray;
                                 break;
                             case TerrainFeatureE.TERRAIN_EDGES:
                                 if (terFeatures[2])
-                                    color = violet;
+                                    color = edgesColor;
                                 else color = gray;
                                 break;
                             case TerrainFeatureE.UNIFORM_SLOPE:
                                 if (terFeatures[3])
-                                    color = yellow;
+                                    color = uniformSlopeColor;
                                 else color = gray;
                                 break;
                             case TerrainFeatureE.CURVED_SLOPE:
                                 if (terFeatures[4])
-                                    color = orange;
+                                    color = curvedSlopeColor;
                                 else color = gray;
                                 break;
                             default:
