@@ -466,11 +466,11 @@ namespace LandformsClassifier
         /// <param name="window"></param>
         private void ComputeSlope(Point[] window)
         {
-            // Compute vertical gradient
-            double Gv = ((window[2].z + 2 * window[5].z + window[8].z) - (window[0].z + 2 * window[3].z + window[6].z)) / 8;
-
             // Compute horizontal gradient
-            double Gh = ((window[6].z + 2 * window[7].z + window[8].z) - (window[0].z + 2 * window[1].z + window[2].z)) / 8;
+            double Gh = ((window[2].z + 2 * window[5].z + window[8].z) - (window[0].z + 2 * window[3].z + window[6].z)) / 8;
+
+            // Compute vertical gradient
+            double Gv = ((window[6].z + 2 * window[7].z + window[8].z) - (window[0].z + 2 * window[1].z + window[2].z)) / 8;
 
             // Gradients use 1-2-1 weights divided by 8 and assume a grid spacing of 1. The slope
             // is the arctangent of the gradient length, in degrees, from 0 up to but not reaching
